@@ -1,0 +1,96 @@
+using System;
+using System.Reflection;
+
+namespace MSExcelOperation
+{
+    /// <summary>
+    /// Drives Excel through late-bound COM calls, so no interop assembly is referenced. Sheet
+    /// numbers are Excel's 1-based Worksheets indices, and each sheet call replaces oSheet.
+    /// </summary>
+    public class MSExcel
+    {
+        private object oApp;
+        private object oBooks;
+        private object oBook;
+        private object oSheets;
+        private object oSheet;
+
+        public MSExcel()
+        {
+            oApp = Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
+            oBooks = oApp.GetType().InvokeMember("Workbooks", BindingFlags.GetProperty, null, oApp, null);
+        }
+
+        public void Workbooks_Open(string filename)
+        {
+            // The third positional argument is ReadOnly = true, so results are written with
+            // SaveAs, not Save.
+            oBook = oBooks.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, oBooks, new object[] { filename, Missing.Value, true });
+            oSheets = oBook.GetType().InvokeMember("Worksheets", BindingFlags.GetProperty, null, oBook, null);
+        }
+
+        public int Sheets_GetSheetCount()
+        {
+            return int.Parse(oSheets.GetType().InvokeMember("Count", BindingFlags.GetProperty, null, oSheets, null).ToString());
+        }
+
+        public string Sheets_GetSheetName(int sheet_cnt)
+        {
+            oSheet = oSheets.GetType().InvokeMember("Item", BindingFlags.GetProperty, null, oSheets, new object[] { sheet_cnt });
+            return oSheet.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, oSheet, null).ToString();
+        }
+
+        public object[,] Sheets_GetSheetValues(int sheet_cnt)
+        {
+            object range;
+            oSheet = oSheets.GetType().InvokeMember("Item", BindingFlags.GetProperty, null, oSheets, new object[] { sheet_cnt });
+            range = oSheet.GetType().InvokeMember("UsedRange", BindingFlags.GetProperty, null, oSheet, null);
+            // The array from Value is 1-based in both dimensions.
+            return (object[,])range.GetType().InvokeMember("Value", BindingFlags.GetProperty, null, range, null);
+        }
+
+        public void Sheets_SetSheetValues(int sheet_cnt, string cells, object[] vals)
+        {
+            object range;
+            oSheet = oSheets.GetType().InvokeMember("Item", BindingFlags.GetProperty, null, oSheets, new object[] { sheet_cnt });
+            range = oSheet.GetType().InvokeMember("range", BindingFlags.GetProperty, null, oSheet, new object[] { cells , Missing.Value});
+            // vals is the property-set argument list, so its last element is what gets assigned to
+            // the range.
+            range.GetType().InvokeMember("Value", BindingFlags.SetProperty, null, range, vals);
+        }
+
+        public void Workbook_SaveAs(string filename)
+        {
+            // Alerts are turned off so saving over an existing file doesn't stop on a dialog.
+            oApp.GetType().InvokeMember("DisplayAlerts", BindingFlags.SetProperty, null, oApp, new object[] { false });
+            oApp.GetType().InvokeMember("AlertBeforeOverwriting", BindingFlags.SetProperty, null, oApp, new object[] { false });
+            oBook.GetType().InvokeMember("SaveAs", BindingFlags.InvokeMethod, null, oBook, new object[] { filename });
+        }
+
+        /// <summary>
+        /// Close order is workbook, then Workbooks, then App_Quit; each releases its COM reference
+        /// so the Excel process can end.
+        /// </summary>
+        public void Workbook_Close(bool save_changes)
+        {
+            oBook.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, oBook, new object[] { save_changes });
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(oBook);
+            oBook = null;
+        }
+
+        public void Workbooks_Close()
+        {
+            oBooks.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, oBooks, null);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(oBooks);
+            oBooks = null;
+        }
+
+        public void App_Quit()
+        {
+            oApp.GetType().InvokeMember("Quit", BindingFlags.InvokeMethod, null, oApp, null);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(oApp);
+            oApp = null;
+            GC.Collect();
+        }
+    }
+}
