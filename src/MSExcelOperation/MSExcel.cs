@@ -17,7 +17,17 @@ namespace MSExcelOperation
 
         public MSExcel()
         {
-            oApp = Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
+            Type app_type;
+            try
+            {
+                app_type = Type.GetTypeFromProgID("Excel.Application");
+            }
+            catch (NotImplementedException)
+            {
+                // No COM (Mono): the Excel stand-in assembly beside the program takes its place.
+                app_type = Type.GetType("Excel.Application, Excel", true);
+            }
+            oApp = Activator.CreateInstance(app_type);
             oBooks = oApp.GetType().InvokeMember("Workbooks", BindingFlags.GetProperty, null, oApp, null);
         }
 
@@ -74,21 +84,24 @@ namespace MSExcelOperation
         public void Workbook_Close(bool save_changes)
         {
             oBook.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, oBook, new object[] { save_changes });
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(oBook);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oBook))
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(oBook);
             oBook = null;
         }
 
         public void Workbooks_Close()
         {
             oBooks.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, oBooks, null);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(oBooks);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oBooks))
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(oBooks);
             oBooks = null;
         }
 
         public void App_Quit()
         {
             oApp.GetType().InvokeMember("Quit", BindingFlags.InvokeMethod, null, oApp, null);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(oApp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oApp))
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(oApp);
             oApp = null;
             GC.Collect();
         }

@@ -38,6 +38,7 @@ namespace simple_tool
                 switch(args[1])
                 {
                     case "-gentest":
+                        tmp.multi_generate(args[2], args[3]);
                         break;
                     case "-geniq":
                         Console.WriteLine("IQ sheet name: " + args[2]);
