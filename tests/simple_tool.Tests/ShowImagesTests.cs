@@ -117,12 +117,17 @@ namespace simple_tool.Tests
                 Assert.Equal("125%", rate.Text);
                 Assert.Equal(new Size(5, 3), Picture(form).Image.Size);
 
+                Ui.Raise(Picture(form), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                Assert.Equal("150%", rate.Text);
                 rate.SelectedIndex = rate.Items.Count - 1;
                 Ui.Click(form, "button_showimg_zoomin");
                 Assert.Equal("1000%", rate.Text);
 
-                Ui.Find<RadioButton>(form, "radioButton_showimg_mode_zoom").Checked = true;
+                Ui.Find<RadioButton>(form, "radioButton_showimg_mode_center").Checked = true;
                 Size panel = Ui.Find<Panel>(form, "panel_showimg_img").ClientSize;
+                Assert.Equal(new Point((panel.Width - 40) / 2, (panel.Height - 30) / 2), Picture(form).Location);
+
+                Ui.Find<RadioButton>(form, "radioButton_showimg_mode_zoom").Checked = true;
                 Size fit = Picture(form).Image.Size;
                 Assert.True(fit.Width <= panel.Width && fit.Height <= panel.Height);
                 Assert.True(fit.Width == panel.Width || fit.Height == panel.Height);
