@@ -810,7 +810,7 @@ namespace simple_tool
 
                 int index = Convert.ToInt32("0x" + index_str, 16);
 
-                if (index > 0x8000)
+                if (index >= 0x8000)
                 {
                     Set_Text_convertopr_output("Warning: The index of opr [" + name + "] is out of range. (" + index + ")");
                     continue;

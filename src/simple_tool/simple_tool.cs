@@ -289,6 +289,7 @@ namespace simple_tool
             // The dataset is cleared before ReadXml so that reloading a descriptor replaces the
             // rows instead of appending to them. The DataMember must name a table that exists in
             // the XML.
+            dgv.DataSource = null;
             ds.Clear();
             ds.ReadXml(filename);
             dgv.DataSource = ds;

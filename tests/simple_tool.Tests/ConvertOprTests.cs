@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace simple_tool.Tests
@@ -31,7 +32,7 @@ namespace simple_tool.Tests
         public void Convert_a_bin_dump_and_an_image_with_the_tag()
         {
             string folder = Ui.NewFolder();
-            string base_xls = Sheets.Settings(folder);
+            string base_xls = Sheets.Settings(folder, Sheets.Row("past_end", null, 0, "U8", "8000:7:0"));
             string bin = Path.Combine(folder, "dump.bin");
             File.WriteAllBytes(bin, Registers());
             string jpg = Path.Combine(folder, "shot.jpg");
@@ -44,6 +45,7 @@ namespace simple_tool.Tests
                 Ui.Set(form, "textBox_convertopr_dump_filename", bin);
                 Ui.Click(form, "button_convertopr_convert");
                 AssertDecoded(base_xls + ".dump.bin.xls");
+                Assert.Contains("Warning: The index of opr [past_end] is out of range. (32768)", Ui.Find<RichTextBox>(form, "richTextBox_convertopr_out").Text);
 
                 Ui.Check(form, "checkBox_convertopr_fromimg", true);
                 Ui.Set(form, "textBox_convertopr_dump_filename", jpg);

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -74,8 +73,10 @@ namespace simple_tool.Tests
                 Assert.Equal(trailer, ciq.Skip(ciq.Length - trailer.Length).ToArray());
                 Assert.Contains("The data and decompressed data are the same.", Ui.Output(form));
 
-                var pages = ((DataSet)Ui.Find<DataGridView>(form, "dataGridView_genbin").DataSource).Tables["Page"];
-                Assert.Equal(new object[] { "56", "64" }, pages.Rows.Cast<DataRow>().Select(r => r["PageSize"]).ToArray());
+                // The grid that the user reads, one row a page.
+                var grid = Ui.Find<DataGridView>(form, "dataGridView_genbin");
+                Assert.Equal(new object[] { "56", "64" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["PageSize"].Value).ToArray());
             }
         }
 

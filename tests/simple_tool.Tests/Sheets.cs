@@ -58,9 +58,9 @@ namespace simple_tool.Tests
 
         /// <summary>
         /// An ISP settings workbook (sheets Register, ALC, Apical) whose register rows are encoded
-        /// as the .vbat lines in ParseXlsTests say; the lut row names reg\LUT.TXT beside the exe (the code upper-cases the name).
+        /// as the .vbat lines in ParseXlsTests say, then more_registers; the lut row names reg\LUT.TXT beside the exe (the code upper-cases the name).
         /// </summary>
-        public static string Settings(string folder)
+        public static string Settings(string folder, params object[][] more_registers)
         {
             Directory.CreateDirectory(Path.Combine(Ui.StartupPath, "reg"));
             File.WriteAllText(Path.Combine(Ui.StartupPath, "reg", "LUT.TXT"), "U8 1005:7:0\nU8 1006:7:0\n");
@@ -81,7 +81,7 @@ namespace simple_tool.Tests
                     Row("cs_r", null, "2000," + Values(1385, 1), "C", "CS_R"),
                     Row("cs_g", null, Values(1386, 0), "C", "CS_G"),
                     Row("cs_b", null, "512," + Values(1385, 1), "C", "CS_B"),
-                }),
+                }.Concat(more_registers).ToArray()),
                 ("ALC", new[] { header, Row(), Row("Module:ALC"), Row("target", null, 7, "U4", "2000:3:0") }),
                 ("Apical", new[] { header, Row(), Row("Module:Apical"), Row("strength", null, 9, "U8", "3000:7:0") }));
         }
