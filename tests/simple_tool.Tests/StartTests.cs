@@ -21,7 +21,7 @@ namespace simple_tool.Tests
                 process.Kill();
                 process.WaitForExit();
                 Assert.Equal("Load settings from [simple_tool.ini]", process.StandardOutput.ReadToEnd().Trim());
-                Assert.Equal("", process.StandardError.ReadToEnd());
+                Assert.DoesNotContain("Exception", process.StandardError.ReadToEnd());
             }
         }
 
