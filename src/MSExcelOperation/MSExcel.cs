@@ -55,8 +55,16 @@ namespace MSExcelOperation
             object range;
             oSheet = oSheets.GetType().InvokeMember("Item", BindingFlags.GetProperty, null, oSheets, new object[] { sheet_cnt });
             range = oSheet.GetType().InvokeMember("UsedRange", BindingFlags.GetProperty, null, oSheet, null);
-            // The array from Value is 1-based in both dimensions.
-            return (object[,])range.GetType().InvokeMember("Value", BindingFlags.GetProperty, null, range, null);
+            // The array from Value is 1-based in both dimensions. A range of one cell gives that
+            // cell's value alone, which becomes a 1 x 1 array of the same form.
+            object value = range.GetType().InvokeMember("Value", BindingFlags.GetProperty, null, range, null);
+            if (!(value is object[,]))
+            {
+                object[,] one_cell = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+                one_cell[1, 1] = value;
+                return one_cell;
+            }
+            return (object[,])value;
         }
 
         public void Sheets_SetSheetValues(int sheet_cnt, string cells, object[] vals)

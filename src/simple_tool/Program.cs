@@ -33,14 +33,14 @@ namespace simple_tool
                 Console.ForegroundColor = ConsoleColor.Yellow;
                 Console.WriteLine("Simple Tool Console Mode [{0}]", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 Console.ForegroundColor = ConsoleColor.White;
-                // args[1] picks the action; an unknown action runs nothing and falls through to
-                // exit.
-                switch(args[1])
+                // args[1] picks the action; a missing or unknown action, or one without its files,
+                // runs nothing and falls through to exit.
+                switch((args.Length > 1) ? args[1] : "")
                 {
-                    case "-gentest":
+                    case "-gentest" when args.Length > 3:
                         tmp.multi_generate(args[2], args[3]);
                         break;
-                    case "-geniq":
+                    case "-geniq" when args.Length > 2:
                         Console.WriteLine("IQ sheet name: " + args[2]);
                         tmp.GenerateISPBinary(args[2]);
                         break;

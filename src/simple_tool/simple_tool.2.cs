@@ -83,10 +83,8 @@ namespace simple_tool
                                 if (block_val[0] != ';')
                                 {
                                     writer.WriteLine("                    ; " + dt.Rows[i]["ini string"]);
-                                    // {0:-6} is a custom numeric format, not a width, so for a
-                                    // string value it has no effect and the bitwidth is written as
-                                    // is.
-                                    writer.WriteLine("                    ; " + String.Format("{0:-6} : ", dt.Rows[i]["Bitwidth"]) + dt.Rows[i]["Address"]);
+                                    // The bitwidth is left-aligned in 6 characters.
+                                    writer.WriteLine("                    ; " + String.Format("{0,-6} : ", dt.Rows[i]["Bitwidth"]) + dt.Rows[i]["Address"]);
                                 }
                                 writer.WriteLine(block_val);
                             }
@@ -641,8 +639,14 @@ namespace simple_tool
                     Set_Text_output("Error: Run simulator fail.");
                     Set_Text_output(e.ToString());
                     // Kill throws InvalidOperationException if the process never started or has
-                    // already exited. That exception is not caught here.
-                    proc.Kill();
+                    // already exited; then there is nothing to stop.
+                    try
+                    {
+                        proc.Kill();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
                 finally
                 {
@@ -719,8 +723,7 @@ namespace simple_tool
 
         /// <summary>
         /// Compares two files byte by byte. The same path counts as equal without opening anything.
-        /// A missing file throws FileNotFoundException to the caller, and both streams stay open if
-        /// the second open throws.
+        /// A missing file throws FileNotFoundException to the caller, with no stream left open.
         /// </summary>
         private bool compare_files(string file1, string file2)
         {
@@ -728,7 +731,16 @@ namespace simple_tool
                 return true;
 
             FileStream fs1 = new FileStream(file1, System.IO.FileMode.Open);
-            FileStream fs2 = new FileStream(file2, System.IO.FileMode.Open);
+            FileStream fs2;
+            try
+            {
+                fs2 = new FileStream(file2, System.IO.FileMode.Open);
+            }
+            catch
+            {
+                fs1.Close();
+                throw;
+            }
 
             // Different lengths can never match, so this returns before any byte is read.
             if (fs1.Length != fs2.Length)

@@ -654,8 +654,7 @@ namespace simple_tool
 			if(checkBox_genbin_binalignen.Checked)
 			{
 				// Pads with zeros up to the next multiple of size. Example: 5 bytes so far, size
-				// 4, gives 3 pad bytes. With size 3 padding still happens, but no value bytes are
-				// added.
+				// 4, gives 3 pad bytes.
 				int a = (size - (bin.Count % size)) % size;
 				for(int i =0; i < a;i++)
 				{
@@ -684,6 +683,11 @@ namespace simple_tool
 					bin.Add((byte)(val & 0xFF));
 					break;
 				case 3:
+					bin.Add((byte)(val & 0xFF));
+					val >>= 8;
+					bin.Add((byte)(val & 0xFF));
+					val >>= 8;
+					bin.Add((byte)(val & 0xFF));
 					break;
 				// Multi-byte values are stored little-endian.
 				case 4:

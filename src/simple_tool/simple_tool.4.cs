@@ -75,7 +75,7 @@ namespace simple_tool
                                 Set_Text_genbin_info("Table[" + tablename + ", " + type + "] : (" + column + ", " + row + ", " + width + ")");
                                 tag.Add(data + ", " + column + ", " + row + ", " + width + ", " + type);
 
-                                switch (type[0])
+                                switch (type.FirstOrDefault())
                                 {
                                     case 'A':
                                         AppendValueToBin(bin, column, 2);
@@ -309,10 +309,11 @@ namespace simple_tool
                                 {
                                     GetValuesFromBinToString(bin, ref start, end, 4, col - 1, ref str);
 
+                                    // Type A rows are written as 2-byte values whatever the width.
                                     for (int k = 0; k < row; k++)
                                     {
                                         GetValuesFromBinToString(bin, ref start, end, 4, 1, ref str);
-                                        GetValuesFromBinToString(bin, ref start, end, w, col, ref str);
+                                        GetValuesFromBinToString(bin, ref start, end, 2, col, ref str);
                                     }
                                 }
                                 else if (op_type == 'B')
@@ -401,6 +402,8 @@ namespace simple_tool
             Set_Text_output("Run dcraw ...");
 
             Process process = new Process();
+            FileStream fsr = null;
+            FileStream fsw = null;
 
             try
             {
@@ -444,17 +447,28 @@ namespace simple_tool
                     {
                         Set_Text_output("Convert to standard DALTATRO bayer image ...");
 
-                        FileStream fsr = File.Open(pgm_file, FileMode.Open, FileAccess.Read);
+                        fsr = File.Open(pgm_file, FileMode.Open, FileAccess.Read);
                         BinaryReader br = new BinaryReader(fsr);
 
-                        FileStream fsw = File.Open(daltatro_bayer_raw_file, FileMode.OpenOrCreate, FileAccess.Write);
+                        fsw = File.Open(daltatro_bayer_raw_file, FileMode.Create, FileAccess.Write);
                         BinaryWriter bw = new BinaryWriter(fsw);
 
                         int org_size = Convert.ToInt32(fsr.Length);
                         int remain_size = org_size;
 
                         int buffer_size = 512; // must be multiple of 256.
-                        int header_length = 19;
+                        // dcraw's header "P5\n<width> <height>\n<max>\n" ends at its third line feed,
+                        // so its length follows the number of digits. Without three line feeds it
+                        // comes out longer than the file.
+                        int header_length = 0;
+                        for (int line_feeds = 0; line_feeds < 3 && header_length <= org_size; header_length++)
+                        {
+                            if (fsr.ReadByte() == '\n')
+                            {
+                                line_feeds++;
+                            }
+                        }
+                        fsr.Position = 0;
 
                         if (remain_size < header_length)
                         {
@@ -573,6 +587,15 @@ namespace simple_tool
             }
             finally
             {
+                // The pgm and raw files are closed also when the conversion throws.
+                if (fsr != null)
+                {
+                    fsr.Close();
+                }
+                if (fsw != null)
+                {
+                    fsw.Close();
+                }
                 process.Close();
             }
 
@@ -628,7 +651,21 @@ namespace simple_tool
 
                 byte[] compressed = br.ReadBytes((int)fsr.Length);
 
-                byte[] decompressed = QuickLZSharp.QuickLZ.decompress(compressed);
+                byte[] decompressed;
+                try
+                {
+                    decompressed = QuickLZSharp.QuickLZ.decompress(compressed);
+                }
+                catch (Exception e)
+                {
+                    // A corrupt or uncompressed file: both files are closed and nothing more is
+                    // written.
+                    br.Close();
+                    bw.Close();
+                    Set_Text_output("Error: Decompress calibration binary fail.");
+                    Set_Text_output(e.ToString());
+                    return;
+                }
                 int decompressed_size = decompressed.Length;
 
                 Set_Text_output("Decompress calibration binary ... done! (size is " + decompressed_size + ")");

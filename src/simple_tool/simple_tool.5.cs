@@ -28,6 +28,11 @@ namespace simple_tool
                 this.Set_Text_output("Error: The base settings file [" + basefilename + "] has not been selected yet.");
                 return;
             }
+            if (this.checkBox_convertopr_fromimg.Checked && this.textBox_convertopr_fromimg_tag.Text == "")
+            {
+                this.Set_Text_output("Error: The tag string has not been given yet.");
+                return;
+            }
 
             byte[] opr_buffer = new byte[0x8000];
 
@@ -61,10 +66,12 @@ namespace simple_tool
                         }
                         else
                         {
-                            // On mismatch the search restarts at this byte, but only as a one-byte
-                            // prefix. A tag whose start repeats inside itself (for example "AAB"
-                            // in "AAAB") can be missed.
-                            i = (value == tag[0]) ? 1 : 0;
+                            // On mismatch the search restarts one byte after the start of the
+                            // partial match, so a tag whose start repeats inside itself (for
+                            // example "AAB" in "AAAB") is still found.
+                            reader.BaseStream.Position -= i;
+                            x -= i;
+                            i = 0;
                         }
                     }
 
@@ -169,34 +176,34 @@ namespace simple_tool
                                             // file are read.
                                             if (this.read_val_from_string_to_array(val, reg_value) == 0) // success.
                                             {
-                                                TextReader tr = new StreamReader(opr_desc);
-                                                for (int k = 0; k < val.Count; k++)
+                                                using (TextReader tr = new StreamReader(opr_desc))
                                                 {
-                                                    // Each non-empty line gives a type and a
-                                                    // description, separated by whitespace, for one
-                                                    // element. An empty line or the end of the file
-                                                    // keeps the original parsed value for that element.
-                                                    string l = tr.ReadLine();
-                                                    if (!string.IsNullOrEmpty(l))
+                                                    for (int k = 0; k < val.Count; k++)
                                                     {
-                                                        string[] array = Regex.Split(l, @"[ \t]+");
-                                                        // These assignments overwrite the row's type and
-                                                        // description. The log line below therefore shows
-                                                        // the last element's pair, not the cell's.
-                                                        reg_type = array[0].Trim();
-                                                        reg_opr_des = array[1].ToUpper().Trim();
+                                                        // Each non-empty line gives a type and a
+                                                        // description, separated by whitespace, for one
+                                                        // element. An empty line or the end of the file
+                                                        // keeps the original parsed value for that element.
+                                                        string l = tr.ReadLine();
+                                                        if (!string.IsNullOrEmpty(l))
+                                                        {
+                                                            string[] array = Regex.Split(l, @"[ \t]+");
+                                                            // These assignments overwrite the row's type and
+                                                            // description. The log line below therefore shows
+                                                            // the last element's pair, not the cell's.
+                                                            reg_type = array[0].Trim();
+                                                            reg_opr_des = array[1].ToUpper().Trim();
 
-                                                        // Elements are joined with ", ", so the written
-                                                        // string always ends in a trailing separator.
-                                                        result = result + convert_opr_to_val(reg_name, reg_type, reg_opr_des, opr_buffer) + ", ";
-                                                    }
-                                                    else
-                                                    {
-                                                        result = result + val[k] + ", ";
+                                                            // Elements are joined with ", ", so the written
+                                                            // string always ends in a trailing separator.
+                                                            result = result + convert_opr_to_val(reg_name, reg_type, reg_opr_des, opr_buffer) + ", ";
+                                                        }
+                                                        else
+                                                        {
+                                                            result = result + val[k] + ", ";
+                                                        }
                                                     }
                                                 }
-
-                                                tr.Close();
                                             }
 
                                             // The decoded text replaces column C of the same row.

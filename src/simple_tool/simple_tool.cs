@@ -632,22 +632,20 @@ namespace simple_tool
                                                 List<int> _values = new List<int>();
                                                 if (read_val_from_string_to_array(_values, _varval) == 0)
                                                 {
-                                                    // Nothing closes this reader if generate_vbat_string
-                                                    // throws. The exception goes to the outer catch with
-                                                    // the file still open.
-                                                    TextReader _t = new StreamReader(opr_addr_file);
-                                                    foreach (int _v in _values)
+                                                    using (TextReader _t = new StreamReader(opr_addr_file))
                                                     {
-                                                        string _a = _t.ReadLine();
-                                                        if (String.IsNullOrEmpty(_a) == false)
+                                                        foreach (int _v in _values)
                                                         {
-                                                            string[] _b = Regex.Split(_a, @"[ \t]+");
-                                                            opr_type = _b[0].Trim();
-                                                            opr_addr = _b[1].ToUpper().Trim();
-                                                            opr_vbat_string += generate_vbat_string(_v, opr_type, opr_addr, hash_val);
+                                                            string _a = _t.ReadLine();
+                                                            if (String.IsNullOrEmpty(_a) == false)
+                                                            {
+                                                                string[] _b = Regex.Split(_a, @"[ \t]+");
+                                                                opr_type = _b[0].Trim();
+                                                                opr_addr = _b[1].ToUpper().Trim();
+                                                                opr_vbat_string += generate_vbat_string(_v, opr_type, opr_addr, hash_val);
+                                                            }
                                                         }
                                                     }
-                                                    _t.Close();
                                                 }
                                             }
                                         }

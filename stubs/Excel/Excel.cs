@@ -176,7 +176,8 @@ namespace Excel
         }
 
         /// <summary>
-        /// Get: object[,] with lower bounds 1, empty cells null, numbers as double, text as string.
+        /// Get: object[,] with lower bounds 1, empty cells null, numbers as double, text as string;
+        /// a range of one cell gives that cell's value alone, as Excel does.
         /// Set: writes the value into the range's first cell.
         /// </summary>
         public object Value
@@ -192,7 +193,7 @@ namespace Excel
                         values[r + 1, c + 1] = cell_value(row.GetCell(first_col + c));
                     }
                 }
-                return values;
+                return (rows == 1 && cols == 1) ? values[1, 1] : values;
             }
             set
             {

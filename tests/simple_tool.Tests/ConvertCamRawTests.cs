@@ -13,13 +13,13 @@ namespace simple_tool.Tests
         }
 
         // An uncompressed DNG: one strip of 16-bit CFA samples, little-endian TIFF.
-        static string Dng(string folder)
+        static string Dng(string folder, uint size = Size)
         {
             string path = Path.Combine(folder, "cam.dng");
             ushort[,] tags = { { 254, 4 }, { 256, 4 }, { 257, 4 }, { 258, 3 }, { 259, 3 }, { 262, 3 }, { 273, 4 }, { 277, 3 },
                 { 278, 4 }, { 279, 4 }, { 284, 3 }, { 33421, 3 }, { 33422, 1 }, { 50706, 1 } };
             uint data_offset = (uint)(8 + 2 + tags.GetLength(0) * 12 + 4);
-            uint[] values = { 0, Size, Size, 16, 1, 32803, data_offset, 1, Size, Size * Size * 2, 1, 0x00020002, 0x02010100, 0x00000401 };
+            uint[] values = { 0, size, size, 16, 1, 32803, data_offset, 1, size, size * size * 2, 1, 0x00020002, 0x02010100, 0x00000401 };
             uint[] counts = { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 2, 4, 4 };
             using (BinaryWriter w = new BinaryWriter(File.Create(path)))
             {
@@ -34,7 +34,7 @@ namespace simple_tool.Tests
                     w.Write(values[t]);
                 }
                 w.Write(0u);
-                for (int i = 0; i < Size * Size; i++)
+                for (int i = 0; i < size * size; i++)
                     w.Write(Sample(i));
             }
             return path;
@@ -61,6 +61,22 @@ namespace simple_tool.Tests
                 Ui.Click(form, "button_dcraw_convert");
                 bytes = File.ReadAllBytes(raw);
                 Assert.Equal(Sample(123456) / 4, bytes[123456 * 2] | (bytes[123456 * 2 + 1] << 8));
+            }
+        }
+
+        [Fact]
+        public void The_pgm_header_length_follows_the_image_size()
+        {
+            // dcraw's header "P5\n100 100\n65535\n" is two bytes shorter than for 1000 x 1000.
+            string dng = Dng(Ui.NewFolder(), 100);
+            using (var form = Ui.Open("tabPage_dcraw"))
+            {
+                Ui.Set(form, "textBox_dcraw_filename", dng);
+                Ui.Click(form, "button_dcraw_convert");
+
+                byte[] bytes = File.ReadAllBytes(Path.ChangeExtension(dng, ".raw"));
+                Assert.Equal(100 * 100 * 2, bytes.Length);
+                Assert.Equal(Sample(1), bytes[2] | (bytes[3] << 8));
             }
         }
 

@@ -70,6 +70,10 @@ namespace simple_tool.Tests
                 Assert.EndsWith("Error: The tag string cannot be found. Check again.", Ui.Output(form));
                 Assert.False(File.Exists(base_xls + ".dump.bin.xls"));
 
+                Ui.Set(form, "textBox_convertopr_fromimg_tag", "");
+                Ui.Click(form, "button_convertopr_convert");
+                Assert.EndsWith("Error: The tag string has not been given yet.", Ui.Output(form));
+
                 Ui.Set(form, "textBox_convertopr_dump_filename", "");
                 Ui.Click(form, "button_convertopr_convert");
                 Assert.EndsWith("Error: The dump source file file [] has not been selected yet.", Ui.Output(form));

@@ -81,6 +81,20 @@ namespace simple_tool.Tests
         }
 
         [Fact]
+        public void A_table_of_width_3_writes_three_bytes_a_value()
+        {
+            string xls = Write(Path.Combine(Ui.NewFolder(), "iq3.xls"),
+                ("Page1", new[] { Row("Table T1", 2, 1, 3, null, "N"), Row(null, 0x030201, 5) }));
+            using (var form = Ui.Open("tabPage_genbin"))
+            {
+                Ui.Set(form, "textBox_genbin_iqxls", xls);
+                Ui.Check(form, "checkBox_genbin_geneach", true);
+                Ui.Click(form, "button_genbin_gen");
+                Assert.Equal(new byte[] { 2, 0, 1, 0, 3, (byte)'N', 1, 2, 3, 5, 0, 0, 0x78, 0x56, 0x34, 0x12 }, File.ReadAllBytes(xls + ".Page1.bin"));
+            }
+        }
+
+        [Fact]
         public void Console_geniq_writes_the_same_binary()
         {
             string xls = IqWorkbook(Ui.NewFolder());

@@ -39,6 +39,12 @@ namespace simple_tool.Tests
                 Ui.Click(form, "button_parsecalibin_parse");
                 Assert.Equal("0x01, 0x02, 0x03, 0x04, ", File.ReadAllText(bin + ".parse.bin.txt"));
 
+                // A binary cut short can't be decompressed.
+                byte[] compressed = QuickLZSharp.QuickLZ.compress(new byte[] { 1, 2, 3, 4, 5, 6 }, 3);
+                File.WriteAllBytes(bin, compressed.Take(compressed.Length - 1).ToArray());
+                Ui.Click(form, "button_parsecalibin_parse");
+                Assert.Contains("Error: Decompress calibration binary fail.", Ui.Output(form));
+
                 Ui.Set(form, "textBox_parsecalibin_filename", bin + ".none");
                 Ui.Click(form, "button_parsecalibin_parse");
                 Assert.Contains("Error: The calibration binary [" + bin + ".none] does not exist.", Ui.Output(form));

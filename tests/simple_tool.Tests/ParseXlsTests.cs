@@ -63,6 +63,24 @@ namespace simple_tool.Tests
         }
 
         [Fact]
+        public void A_sheet_of_one_cell_adds_no_rows()
+        {
+            object[] header = Sheets.Row("Name", null, "Value", "Type", "Address");
+            string xls = Sheets.Write(Path.Combine(Ui.NewFolder(), "one_cell.xls"),
+                ("Register", new[] { header, Sheets.Row(), Sheets.Row("gain", null, 53, "U8", "1000:7:0") }),
+                ("ALC", new[] { Sheets.Row("ALC") }),
+                ("Apical", new[] { Sheets.Row("Apical") }));
+            using (var form = Ui.Open("tabPage_parsexls"))
+            {
+                // No shading rows, so no shading tables.
+                Ui.Check(form, "checkBox_parsexls_savelscsvbat", false);
+                form.ParseXlsAndGenerateIni(xls);
+                Assert.DoesNotContain("Error", Ui.Output(form));
+                Assert.Contains("sregb  0x1000  0x35", File.ReadAllLines(xls + ".vbat"));
+            }
+        }
+
+        [Fact]
         public void Missing_workbook_gives_the_error_line()
         {
             using (var form = Ui.Open("tabPage_parsexls"))

@@ -76,6 +76,27 @@ namespace simple_tool.Tests
         }
 
         [Fact]
+        public void A_failed_copy_of_the_setting_reenables_run()
+        {
+            // A simulator folder without Config\: the copy of the chosen ini fails before the start.
+            string ini = Path.Combine(Ui.NewFolder(), "case.ini");
+            File.WriteAllText(ini, "[Sensor]\ngain = 1\n");
+            using (var form = Ui.Open("tabPage_runsim"))
+            {
+                Ui.Set(form, "textBox_parsexls_simpath", Ui.NewFolder());
+                Ui.Check(form, "checkBox_runsim_usespecificexe", true);
+                Ui.Set(form, "textBox_runsim_specificexepath", Path.Combine(Ui.StartupPath, "sim", "Release", "CYBEVO.exe"));
+                Ui.Set(form, "textBox_runsim_setting_path", ini);
+                Ui.Click(form, "button_runsim_run");
+
+                Assert.Contains("Error: Run simulator fail.", Ui.Output(form));
+                Assert.EndsWith("Run simulator ... done!", Ui.Output(form));
+                Assert.True(Ui.Find<Button>(form, "button_runsim_run").Enabled);
+                Assert.Equal(Ui.StartupPath, Directory.GetCurrentDirectory());
+            }
+        }
+
+        [Fact]
         public void Console_runsim_uses_the_paths_in_the_ini()
         {
             Ui.KeepIni(() =>
